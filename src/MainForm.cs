@@ -128,6 +128,7 @@ namespace APP.Mobile.PPC50.MainForm
 			// Activation is wired in the constructor, after the panel is added, so the first
 			// activation finds the layout already built.
 			this.Activated += new EventHandler(MainForm_Activated);
+			this.KeyDown += new KeyEventHandler(MainForm_KeyDown);
 
 			// Not Loaded Interface
 			SetMenuStartupStatus(false);

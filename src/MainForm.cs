@@ -203,6 +203,7 @@ namespace APP.Mobile.PPC50.MainForm
 			// empty string rather than a previous selection.
 			openFileDialog1.FileName = "";
 			openFileDialog1.Filter = filter;
+			openFileDialog1.Title = title;
 			openFileDialog1.FilterIndex = 0;
 			openFileDialog1.InitialDirectory = initialDirectory;
 			openFileDialog1.ShowDialog();
@@ -229,6 +230,7 @@ namespace APP.Mobile.PPC50.MainForm
 
 			saveFileDialog1.FileName = filename;
 			saveFileDialog1.Filter = filter;
+			saveFileDialog1.Title = title;
 			saveFileDialog1.FilterIndex = 0;
 			saveFileDialog1.InitialDirectory = initialDirectory;
 			// An empty string is the "no file" result; callers get it when the user cancels.

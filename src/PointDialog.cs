@@ -50,7 +50,7 @@ namespace _Common.Survey.PELTELIN
 		{
 			double x, y, z;
 			string[] name = txtName.Text.Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
-			if (name.Length != 1) return "Enter a name without spaces.";
+			if (name.Length != 1) return "Enter a name, without spaces.";
 			if (!double.TryParse(txtX.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out x)
 				|| !double.TryParse(txtY.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out y)
 				|| !double.TryParse(txtZ.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out z)) return "X, Y and Z must be numbers.";

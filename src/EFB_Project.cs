@@ -107,9 +107,10 @@ namespace _Common.Survey.PELTELIN
 			File.WriteAllLines(path, points.Select(p => p.ToString()));
 		}
 
-		internal void Save(string path)
+		internal EFB_Project Save(string path)
 		{
 			File.WriteAllLines(path, new[] { "[OBS]" }.Concat(ObsLines()).Concat(new[] { "[CTL]" }).Concat(ControlPoints.Select(p => p.ToString())).Concat(new[] { "[XYZ]" }).Concat(Points.Select(p => p.ToString())));
+			return this;
 		}
 
 		/// <summary>

@@ -78,13 +78,13 @@ namespace _Common.Survey.PELTELIN.MainForm
 		}
 
 		/// <summary>
-		/// Makes the project and saves it to path ("" = cancelled); only when both succeed do they become the open project and its file.
+		/// Reads or saves the project at path ("" = cancelled); only when that succeeds do they become the open project and its file.
 		/// </summary>
 		private void SetProject(Func<EFB_Project> make_project, string path)
 		{
 			if (path == "") return;
 			EFB_Project project = null;
-			if (TryFile(() => (project = make_project()).Save(path)))
+			if (TryFile(() => project = make_project()))
 			{
 				Project = project;
 				EFB_Filepath = path;
@@ -94,7 +94,7 @@ namespace _Common.Survey.PELTELIN.MainForm
 
 		private void ChangeProject(Action change)
 		{
-			SetProject(() => { change(); return Project; }, EFB_Filepath);
+			SetProject(() => { change(); return Project.Save(EFB_Filepath); }, EFB_Filepath);
 		}
 
 		private void Import(string file_extension, Action<string> read)
@@ -121,7 +121,8 @@ namespace _Common.Survey.PELTELIN.MainForm
 
 		protected void MNU_FILE_NEW_Click(object sender, EventArgs e)
 		{
-			SetProject(() => new EFB_Project(), GetFileSaveAs("", "efb"));
+			string path = GetFileSaveAs("", "efb");
+			SetProject(() => new EFB_Project().Save(path), path);
 		}
 
 		protected void MNU_FILE_OPEN_Click(object sender, EventArgs e)
@@ -132,7 +133,8 @@ namespace _Common.Survey.PELTELIN.MainForm
 
 		protected void MNU_FILE_SAVEAS_Click(object sender, EventArgs e)
 		{
-			SetProject(() => Project, GetFileSaveAs(EFB_Filepath, "efb"));
+			string path = GetFileSaveAs(EFB_Filepath, "efb");
+			SetProject(() => Project.Save(path), path);
 		}
 
 		protected void MNU_OPEN_OBS_Click(object sender, EventArgs e)

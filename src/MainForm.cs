@@ -175,7 +175,7 @@ namespace APP.Mobile.PPC50.MainForm
 
 		internal override void ShowAboutDialog()
 		{
-			string s = string.Format("{0}", App.EFB_Version_String, "EFB Mobile");
+			string s = string.Format("{1}\r\n{0}", App.EFB_Version_String, "EFB Mobile");
 			MessageBox.Show(s,"EFB");
 		}
 
